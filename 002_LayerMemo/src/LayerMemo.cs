@@ -91,19 +91,19 @@ namespace LayerMemo
 
                 // openPattern is set through LayerOpenPattern, which the chooser is expected to
                 // assign before it closes.
-                if (this.openPattern == LayerMemoConstant.OpenPattern.LeftPattern)
+                if (this.openPattern == LayerMemoConstant.OpenPattern.Left)
                 {
                     // ファイルを表示
                     this.TextBoxMemo1.Text = FileUtility.GetFileInfo(path);
                     this.leftMemoFile = path;
                 }
-                else if (this.openPattern == LayerMemoConstant.OpenPattern.CenterPattern)
+                else if (this.openPattern == LayerMemoConstant.OpenPattern.Center)
                 {
                     // ファイルを表示
                     this.TextBoxMemo2.Text = FileUtility.GetFileInfo(path);
                     this.centerMemoFile = path;
                 }
-                else if (this.openPattern == LayerMemoConstant.OpenPattern.RightPattern)
+                else if (this.openPattern == LayerMemoConstant.OpenPattern.Right)
                 {
                     // ファイルを表示
                     this.TextBoxMemo3.Text = FileUtility.GetFileInfo(path);
