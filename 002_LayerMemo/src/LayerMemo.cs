@@ -218,8 +218,6 @@ namespace LayerMemo
             // Deleteキーが押された場合は削除
             if (e.KeyCode == Keys.Delete)
             {
-                // Confirming with Yes only falls through; nothing in this handler deletes the
-                // file.
                 var result = MsgBoxUtility.Question("選択された情報を削除します。よろしいですか？", "削除確認");
                 // 「いいえ」の場合はイベントを親に伝えない
                 if (result == DialogResult.No)
@@ -227,6 +225,10 @@ namespace LayerMemo
                     e.Handled = true;
                     return;
                 }
+
+                // 「はい」の場合はファイルとノードを削除する
+                File.Delete(path);
+                treeView.SelectedNode.Remove();
             }
 
             // ctrl同時押し以外は無視
@@ -429,10 +431,10 @@ namespace LayerMemo
                         // one-based, so after the decrement the target line is at index row - 1.
                         // Example: row 3 becomes 2 and reads Lines[1].
                         changeLineInfo = textBox.Lines[row - 1];
-                        // The column limit is the UTF-8 byte count of the target line plus one, so
+                        // The column limit is the character count of the target line plus one, so
                         // the caret can sit after the last character. Example: "abc" gives 3 + 1 =
-                        // 4; a line of two Japanese characters gives 6 + 1 = 7.
-                        var length = System.Text.Encoding.UTF8.GetBytes(changeLineInfo).Length + 1;
+                        // 4; a line of two Japanese characters gives 2 + 1 = 3.
+                        var length = changeLineInfo.Length + 1;
                         // When the target line is shorter than the current column, the column is
                         // clamped to that line's end.
                         if (line > length)
@@ -450,7 +452,7 @@ namespace LayerMemo
                     {
                         row++;
                         changeLineInfo = textBox.Lines[row - 1];
-                        var length = System.Text.Encoding.UTF8.GetBytes(changeLineInfo).Length + 1;
+                        var length = changeLineInfo.Length + 1;
                         if (line > length)
                         {
                             line = length;
@@ -473,8 +475,8 @@ namespace LayerMemo
                             row--;
                             changeLineInfo = textBox.Lines[row - 1];
                             // After wrapping, the column becomes the previous line's end: its
-                            // UTF-8 byte count plus one.
-                            line = System.Text.Encoding.UTF8.GetBytes(changeLineInfo).Length + 1;
+                            // character count plus one.
+                            line = changeLineInfo.Length + 1;
                         }
                     }
 
@@ -486,7 +488,7 @@ namespace LayerMemo
                     if (!string.IsNullOrEmpty(textBox.Text))
                     {
                         changeLineInfo = textBox.Lines[row - 1];
-                        var length = System.Text.Encoding.UTF8.GetBytes(changeLineInfo).Length + 1;
+                        var length = changeLineInfo.Length + 1;
 
                         if (line < length)
                         {
