@@ -6,10 +6,8 @@
  * SelectionStart, reached through Mono's embedding API; anything else returns 0.
  */
 #include <stdint.h>
-#include <mono/jit/jit.h>
-#include <mono/metadata/appdomain.h>
-#include <mono/metadata/assembly.h>
 #include <mono/metadata/class.h>
+#include <mono/metadata/image.h>
 #include <mono/metadata/object.h>
 
 #define EM_LINEINDEX 0xBB
