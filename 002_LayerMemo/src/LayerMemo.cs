@@ -352,11 +352,20 @@ namespace LayerMemo
             // it.
             topNode.ToolTipText = string.Empty;
 
-            // ディレクトリ配下のファイル一覧取得
-            var files = Directory.GetFiles(path);
+            var files = new string[0];
+            var directories = new string[0];
+            try
+            {
+                // ディレクトリ配下のファイル一覧取得
+                files = Directory.GetFiles(path);
 
-            // ディレクトリ配下のディレクトリ一覧取得
-            var directories = Directory.GetDirectories(path);
+                // ディレクトリ配下のディレクトリ一覧取得
+                directories = Directory.GetDirectories(path);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // 読み取り権限の無いディレクトリは中身を表示しない
+            }
 
             // Files are added before subdirectories, so in each folder files are listed first.
             this.AddTreeNodes(files, true, ref topNode);
@@ -388,8 +397,8 @@ namespace LayerMemo
                 if (!fileFlg)
                 {
                     // A subdirectory node is replaced by a full recursive subtree whose root has
-                    // an empty tooltip. The whole tree is built eagerly, and an unreadable folder
-                    // throws here.
+                    // an empty tooltip. The whole tree is built eagerly; an unreadable folder is
+                    // shown without contents.
                     setNode = GetTreeNodes(path);
                 }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -85,6 +86,25 @@ public class LayerMemoTests : IDisposable
         Raise(tree, "OnKeyDown", new KeyEventArgs(keys));
     }
 
+    [DllImport("libc")]
+    private static extern int chmod(string path, int mode);
+
+    [DllImport("libc")]
+    private static extern int capget(int[] header, int[] data);
+
+    [DllImport("libc")]
+    private static extern int capset(int[] header, int[] data);
+
+    /// <summary>Turns this thread's right to read past file modes (root's) off or back on.</summary>
+    private static void ReadPastModes(bool on)
+    {
+        var header = new[] { 0x20080522, 0 };
+        var data = new int[6];
+        capget(header, data);
+        data[0] = on ? data[0] | (data[1] & 6) : data[0] & ~6;
+        capset(header, data);
+    }
+
     private static string Labels(TreeNode node)
     {
         return node.Text + "[" + string.Join(",", node.Nodes.Cast<TreeNode>().Select(Labels)) + "]";
@@ -111,6 +131,23 @@ public class LayerMemoTests : IDisposable
         Answer(DialogResult.OK);
         this.Get<ToolStripMenuItem>("ToolStripMenuItemDirectory").PerformClick();
         Assert.Equal("(DIR)sub[b.txt[]]", Labels(tree.Nodes[0]));
+
+        // A subfolder that can't be read is shown empty.
+        var locked = Directory.CreateDirectory(Path.Combine(this.dir, "sub", "locked")).FullName;
+        chmod(locked, 0);
+        ReadPastModes(false);
+        try
+        {
+            Answer(DialogResult.OK);
+            this.Get<ToolStripMenuItem>("ToolStripMenuItemDirectory").PerformClick();
+        }
+        finally
+        {
+            ReadPastModes(true);
+            chmod(locked, 0x1C0);
+        }
+
+        Assert.Equal("(DIR)sub[b.txt[],(DIR)locked[]]", Labels(tree.Nodes[0]));
     }
 
     [Fact]
