@@ -173,6 +173,20 @@ namespace LayerMemo
                 // 保存ダイアログで保存した場合はツリーを書き直す
                 if (currentDir)
                 {
+                    // 保存したファイルをメモのファイルとして覚える
+                    if (textBoxMemo.Name == this.TextBoxMemo1.Name)
+                    {
+                        this.leftMemoFile = savePath;
+                    }
+                    else if (textBoxMemo.Name == this.TextBoxMemo2.Name)
+                    {
+                        this.centerMemoFile = savePath;
+                    }
+                    else if (textBoxMemo.Name == this.TextBoxMemo3.Name)
+                    {
+                        this.rightMemoFile = savePath;
+                    }
+
                     // ディレクトリツリー作成
                     this.TreeViewMemo.Nodes.Clear();
 

@@ -234,6 +234,14 @@ public class LayerMemoTests : IDisposable
         Raise(memo, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S));
         Assert.Equal("新しい", File.ReadAllText(path, ShiftJis));
         Assert.NotNull(this.Node("new.txt"));
+
+        // The pane now belongs to the saved file: Ctrl+S overwrites it with no dialog.
+        this.Get<CheckBox>("CheckBoxCenter").Checked = false;
+        memo.Text = "二度目";
+        var timer = Answer(DialogResult.Cancel);
+        Raise(memo, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S));
+        timer.Dispose();
+        Assert.Equal("二度目", File.ReadAllText(path, ShiftJis));
     }
 
     [Fact]
