@@ -70,7 +70,7 @@ namespace LayerMemo
         private void TreeViewMemo_DoubleClick(object sender, EventArgs e)
         {
             // ツールチップテキストを取得する
-            string path = this.TreeViewMemo.SelectedNode.ToolTipText;
+            string path = this.TreeViewMemo.SelectedNode?.ToolTipText;
 
             // ノードがファイルの場合のみ開くかを確認する
             if (!string.IsNullOrEmpty(path))
