@@ -8,9 +8,7 @@ namespace LayerMemoUtility
         public static string GetFileInfo(string path)
         {
             // Reads and saves both use Shift_JIS, so files round-trip.
-            string fileData =
-            File.ReadAllText(path, Encoding.GetEncoding("Shift_Jis"));
-            return fileData;
+            return File.ReadAllText(path, Encoding.GetEncoding("Shift_Jis"));
         }
 
         public static void SaveFile(string path,string data)

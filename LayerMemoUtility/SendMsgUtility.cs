@@ -8,13 +8,13 @@ namespace LayerMemoUtility
     public class SendMsgUtility
     {
         const Int32 EM_LINEINDEX = 0xbb;
-        const Int32 EM_ROWINDEX = 0xC9;
+        const Int32 EM_LINEFROMCHAR = 0xC9;
         [DllImport("User32.Dll", EntryPoint = "SendMessage")]
         public static extern Int32 SendMessage(
             IntPtr hWnd,
             Int32 Msg,
             Int32 wParam,
-            Int32 IParam
+            Int32 lParam
         );
 
         public static int GetCurrentTextBoxLine(TextBox sender)
@@ -22,15 +22,13 @@ namespace LayerMemoUtility
             // With wParam -1, the message returns the character index where the caret's line
             // starts. Subtracting it gives a one-based column. For example, caret 12 on a line
             // starting at 10 gives 3.
-            Int32 rtn = SendMessage(sender.Handle, EM_LINEINDEX, -1, 0);
-            Int32 MethodReturn = sender.SelectionStart - rtn + 1;
-            return MethodReturn;
+            Int32 lineStart = SendMessage(sender.Handle, EM_LINEINDEX, -1, 0);
+            return sender.SelectionStart - lineStart + 1;
         }
         public static int GetCurrentTextBoxRow(TextBox sender)
         {
             // Adding 1 turns the zero-based line number into a one-based one.
-            Int32 rtn = SendMessage(sender.Handle, EM_ROWINDEX, -1, 0) + 1;
-            return rtn;
+            return SendMessage(sender.Handle, EM_LINEFROMCHAR, -1, 0) + 1;
         }
 
     }
