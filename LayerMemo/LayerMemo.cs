@@ -326,7 +326,7 @@ namespace LayerMemo
         private void TextBoxMemo_MouseUp(object sender, MouseEventArgs e)
         {
             var textBox = (TextBox)sender;
-            this.SetRowAndLine(textBox);
+            this.SetRowAndColumn(textBox);
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace LayerMemo
         private void TextBoxMemo_TextChanged(object sender, EventArgs e)
         {
             var textBox = (TextBox)sender;
-            this.SetRowAndLine(textBox);
+            this.SetRowAndColumn(textBox);
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace LayerMemo
             {
                 // ここではまだキー入力が反映されていないため、移動後の行、列を計算して表示。
                 var textBox = (TextBox)sender;
-                this.SetRowAndLine(textBox, e.KeyCode);
+                this.SetRowAndColumn(textBox, e.KeyCode);
             }
         }
 
@@ -423,14 +423,14 @@ namespace LayerMemo
         /// <summary>
         /// 行数、列数セット
         /// </summary>
-        private void SetRowAndLine(TextBox textBox)
+        private void SetRowAndColumn(TextBox textBox)
         {
-            var line = SendMsgUtility.GetCurrentTextBoxLine(textBox);
+            var column = SendMsgUtility.GetCurrentTextBoxColumn(textBox);
             var row = SendMsgUtility.GetCurrentTextBoxRow(textBox);
 
-            var rowAndLineText = $"{row}行{line}列";
+            var rowAndColumnText = $"{row}行{column}列";
 
-            SetRowAndLineToLabel(textBox, rowAndLineText);
+            SetRowAndColumnToLabel(textBox, rowAndColumnText);
         }
 
         /// <summary>
@@ -438,9 +438,9 @@ namespace LayerMemo
         /// </summary>
         /// <param name="textBox">テキストボックス</param>
         /// <param name="keys">キー情報</param>
-        private void SetRowAndLine(TextBox textBox, Keys keys)
+        private void SetRowAndColumn(TextBox textBox, Keys keys)
         {
-            var line = SendMsgUtility.GetCurrentTextBoxLine(textBox);
+            var column = SendMsgUtility.GetCurrentTextBoxColumn(textBox);
             var row = SendMsgUtility.GetCurrentTextBoxRow(textBox);
 
             var changeLineInfo = string.Empty;
@@ -460,9 +460,9 @@ namespace LayerMemo
                         var length = changeLineInfo.Length + 1;
                         // When the target line is shorter than the current column, the column is
                         // clamped to that line's end.
-                        if (line > length)
+                        if (column > length)
                         {
-                            line = length;
+                            column = length;
                         }
                     }
 
@@ -476,9 +476,9 @@ namespace LayerMemo
                         row++;
                         changeLineInfo = textBox.Lines[row - 1];
                         var length = changeLineInfo.Length + 1;
-                        if (line > length)
+                        if (column > length)
                         {
-                            line = length;
+                            column = length;
                         }
                     }
 
@@ -487,9 +487,9 @@ namespace LayerMemo
                 case Keys.Left:
                     // Left inside a line just steps back one column; at column 1 it wraps to the
                     // end of the previous line.
-                    if (line > 1)
+                    if (column > 1)
                     {
-                        line--;
+                        column--;
                     }
                     else
                     {
@@ -499,7 +499,7 @@ namespace LayerMemo
                             changeLineInfo = textBox.Lines[row - 1];
                             // After wrapping, the column becomes the previous line's end: its
                             // character count plus one.
-                            line = changeLineInfo.Length + 1;
+                            column = changeLineInfo.Length + 1;
                         }
                     }
 
@@ -513,9 +513,9 @@ namespace LayerMemo
                         changeLineInfo = textBox.Lines[row - 1];
                         var length = changeLineInfo.Length + 1;
 
-                        if (line < length)
+                        if (column < length)
                         {
-                            line++;
+                            column++;
                         }
                         else
                         {
@@ -524,7 +524,7 @@ namespace LayerMemo
                             if (row < textBox.Lines.Length)
                             {
                                 row++;
-                                line = 1;
+                                column = 1;
                             }
                         }
                     }
@@ -532,27 +532,27 @@ namespace LayerMemo
                     break;
             }
 
-            var rowAndLineText = $"{row}行{line}列";
+            var rowAndColumnText = $"{row}行{column}列";
 
-            SetRowAndLineToLabel(textBox, rowAndLineText);
+            SetRowAndColumnToLabel(textBox, rowAndColumnText);
         }
 
         /// <summary>
         /// カーソルの現在の行数、列数をラベルにセット
         /// </summary>
-        private void SetRowAndLineToLabel(TextBox textBox, string rowAndLine)
+        private void SetRowAndColumnToLabel(TextBox textBox, string rowAndColumn)
         {
             if (textBox.Name == this.TextBoxMemo1.Name)
             {
-                this.LabelLeft.Text = rowAndLine;
+                this.LabelLeft.Text = rowAndColumn;
             }
             else if (textBox.Name == this.TextBoxMemo2.Name)
             {
-                this.LabelCenter.Text = rowAndLine;
+                this.LabelCenter.Text = rowAndColumn;
             }
             else if (textBox.Name == this.TextBoxMemo3.Name)
             {
-                this.LabelRight.Text = rowAndLine;
+                this.LabelRight.Text = rowAndColumn;
             }
         }
 

@@ -14,10 +14,10 @@ namespace LayerMemoConstant {
     public const string SAVE_KAKUNIN = "に保存しました。";
 
     /// <summary>
-    /// Composite format string: {0} is the row and {1} the column, so string.Format(ROW_AND_LINE,
+    /// Composite format string: {0} is the row and {1} the column, so string.Format(ROW_AND_COLUMN,
     /// 3, 5) yields "3行5列".
     /// </summary>
-    public const string ROW_AND_LINE = "{0}行{1}列";
+    public const string ROW_AND_COLUMN = "{0}行{1}列";
   }
   /// <summary>
   /// メッセージ系定数クラス

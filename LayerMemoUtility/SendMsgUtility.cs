@@ -17,7 +17,7 @@ namespace LayerMemoUtility
             Int32 lParam
         );
 
-        public static int GetCurrentTextBoxLine(TextBox sender)
+        public static int GetCurrentTextBoxColumn(TextBox sender)
         {
             // With wParam -1, the message returns the character index where the caret's line
             // starts. Subtracting it gives a one-based column. For example, caret 12 on a line
