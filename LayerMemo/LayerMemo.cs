@@ -168,7 +168,7 @@ namespace LayerMemo
 
                 // ファイルを保存
                 FileUtility.SaveFile(savePath, saveText);
-                this.LabelSave.Text = $"{savePath}に保存しました。";
+                this.LabelSave.Text = savePath + ProcedureConstant.SAVE_KAKUNIN;
 
                 // 保存ダイアログで保存した場合はツリーを書き直す
                 if (currentDir)
@@ -232,7 +232,7 @@ namespace LayerMemo
             // Deleteキーが押された場合は削除
             if (e.KeyCode == Keys.Delete)
             {
-                var result = MsgBoxUtility.Question("選択された情報を削除します。よろしいですか？", "削除確認");
+                var result = MsgBoxUtility.Question(AddressFilerConstant.MsgConstant.DELETE_KAKUNIN, AddressFilerConstant.MsgConstant.DELETE_CAPTION);
                 // 「いいえ」の場合はイベントを親に伝えない
                 if (result == DialogResult.No)
                 {
@@ -290,7 +290,7 @@ namespace LayerMemo
         {
             // The prompt is shown on every close, including menu "終了", whether or not anything is
             // unsaved.
-            var result = MsgBoxUtility.Question("保存されていないデータは破棄されますがよろしいですか？", string.Empty);
+            var result = MsgBoxUtility.Question(LayerMemoConstant.MsgConstant.CLOSE_KAKUNIN, string.Empty);
             if (result == DialogResult.No)
             {
                 e.Cancel = true;
@@ -360,7 +360,7 @@ namespace LayerMemo
         {
             // Directories are shown with a "(DIR)" prefix; only their empty tooltip marks them as
             // directories in the handlers.
-            var firstNodesText = "(DIR)" + Path.GetFileName(path);
+            var firstNodesText = ProcedureConstant.SHOW_DIR + Path.GetFileName(path);
             var topNode = new TreeNode(firstNodesText);
             // The empty tooltip marks this node as a directory, so the open and key handlers skip
             // it.
@@ -401,7 +401,7 @@ namespace LayerMemo
                 // ディレクトリの場合はディレクトリマークを付ける
                 if (!fileFlg)
                 {
-                    nodeText = "(DIR)" + nodeText;
+                    nodeText = ProcedureConstant.SHOW_DIR + nodeText;
                 }
 
                 // ツリーノードに表示する情報
@@ -428,7 +428,7 @@ namespace LayerMemo
             var column = SendMsgUtility.GetCurrentTextBoxColumn(textBox);
             var row = SendMsgUtility.GetCurrentTextBoxRow(textBox);
 
-            var rowAndColumnText = $"{row}行{column}列";
+            var rowAndColumnText = string.Format(ProcedureConstant.ROW_AND_COLUMN, row, column);
 
             SetRowAndColumnToLabel(textBox, rowAndColumnText);
         }
@@ -532,7 +532,7 @@ namespace LayerMemo
                     break;
             }
 
-            var rowAndColumnText = $"{row}行{column}列";
+            var rowAndColumnText = string.Format(ProcedureConstant.ROW_AND_COLUMN, row, column);
 
             SetRowAndColumnToLabel(textBox, rowAndColumnText);
         }
