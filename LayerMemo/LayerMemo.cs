@@ -145,7 +145,7 @@ namespace LayerMemo
                     isNewCreate = this.CheckBoxRight.Checked;
                 }
 
-                var currentDir = false;
+                var isSavedWithDialog = false;
                 // A save dialog is shown when the pane has no file yet or its "new" checkbox is
                 // ticked; otherwise the save silently overwrites the remembered path.
                 if (string.IsNullOrEmpty(savePath) || isNewCreate)
@@ -163,7 +163,7 @@ namespace LayerMemo
                     savePath = this.SaveFileDialog.FileName;
                     // Set only after a path is picked in the dialog, so that the tree is rebuilt
                     // and a newly created file appears in it.
-                    currentDir = true;
+                    isSavedWithDialog = true;
                 }
 
                 // ファイルを保存
@@ -171,7 +171,7 @@ namespace LayerMemo
                 this.LabelSave.Text = savePath + ProcedureConstant.SAVE_KAKUNIN;
 
                 // 保存ダイアログで保存した場合はツリーを書き直す
-                if (currentDir)
+                if (isSavedWithDialog)
                 {
                     // 保存したファイルをメモのファイルとして覚える
                     if (textBoxMemo.Name == this.TextBoxMemo1.Name)
